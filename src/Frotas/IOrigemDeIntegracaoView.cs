@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using DataTransfer.DTO;
+using IxsaVan.generico;
+
+namespace VelleLia.Frotas
+{
+    public interface IOrigemDeIntegracaoView : IView
+    {
+        CentroDeCustoDTO SelecionaCentroDeCustos();
+        UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(List<UnidadeDeNegocioDTO> unidades);
+    }
+}
