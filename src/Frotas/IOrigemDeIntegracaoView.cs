@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DataTransfer.DTO;
-using IxsaVan.generico;
+using GRBase.generico;
 
 namespace VelleLia.Frotas
 {

@@ -1,5 +1,5 @@
 using DataTransfer.DTO;
-using IxsaVan.generico;
+using GRBase.generico;
 
 namespace VelleLia.Frotas
 {

@@ -1,9 +1,9 @@
 using DataTransfer.DTO;
-using IxsaVan;
-using IxsaVan.components;
-using IxsaVan.generico;
-using IxsaVan.selecao;
-using IxsaVan.selecao.Views;
+using GRBase;
+using GRBase.components;
+using GRBase.generico;
+using GRBase.selecao;
+using GRBase.selecao.Views;
 using VelleLia.Properties;
 using System;
 using System.Collections.Generic;

@@ -1,0 +1,9 @@
+using GRBase.generico;
+
+namespace VelleLia.Frotas
+{
+    public interface ILeiturasFrotasView : IView
+    {
+        bool Confirma(string mensagem);
+    }
+}
