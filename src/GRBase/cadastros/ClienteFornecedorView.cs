@@ -90,6 +90,7 @@ namespace GRBase.cadastros
             Text = "Cliente / fornecedor";
             Font = new Font("Tahoma", 8.25f);
             ClientSize = new Size(480, 110);
+            ActiveControl = tbNome;
             AcceptButton = btOk;
             CancelButton = btCancelar;
             FormBorderStyle = FormBorderStyle.FixedDialog;

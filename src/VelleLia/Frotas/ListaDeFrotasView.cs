@@ -40,6 +40,8 @@ namespace VelleLia.Frotas
             painel.Controls.Add(tbLocalizar);
 
             grid.DataSource = detalhes;
+            grid.DataBindingComplete += (sender, e) => grid.ClearSelection();
+            Shown += (sender, e) => grid.ClearSelection();
             grid.ColumnHeaderMouseClick += (sender, e) => ordena(grid.Columns[e.ColumnIndex].DataPropertyName);
         }
     }
