@@ -148,7 +148,8 @@ namespace VelleLia.ViewModels
                     DataEHora = exportacao.DataEHora,
                     Id = exportacao.Id,
                     NomeDoUsuario = exportacao.NomeDoUsuario,
-                    NumeroDeItens = exportacao.Itens.Count
+                    NumeroDeItens = exportacao.Itens.Count,
+                    Tipo = exportacao.Tipo
                 });
                 Exportacoes.InsertNewItem(0, vm);
                 Exportacoes.ResetBindings();
@@ -198,7 +199,8 @@ namespace VelleLia.ViewModels
                     DataEHora = exportacao.DataEHora,
                     Id = exportacao.Id,
                     NomeDoUsuario = exportacao.NomeDoUsuario,
-                    NumeroDeItens = exportacao.Itens.Count
+                    NumeroDeItens = exportacao.Itens.Count,
+                    Tipo = exportacao.Tipo
                 });
                 Exportacoes.InsertNewItem(0, vm);
                 Exportacoes.ResetBindings();
