@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DataTransfer.DTO;
@@ -77,6 +78,8 @@ namespace VelleLia.Tests
         {
             var viewModel = new ParametrosDeImportacaoDeDadosViewModel(new VisaoDeTeste(), new ParametrosDeImportacaoDeDadosDTO());
             string erro(string propriedade) => viewModel.GetErrors(propriedade)?.Cast<string>().Single();
+            var avisadas = new List<string>();
+            viewModel.PropertyChanged += (_, e) => avisadas.Add(e.PropertyName);
 
             Assert.False(viewModel.Importa());
             Assert.Equal(new[] { "Informação obrigatória", "Informação obrigatória", "Informação obrigatória", "Data obrigatória" },
@@ -85,6 +88,7 @@ namespace VelleLia.Tests
             viewModel.NomeDoArquivo = arquivo;
             viewModel.IdUnidadeDeNegocio = 1;
             viewModel.IdContaContabil = 2;
+            Assert.Contains("DescricaoDaContaContabil", avisadas); // a caixa da conta no diálogo mostra a descrição
             viewModel.DataDaTransacao = DateTime.Today.AddYears(-10).AddDays(-1);
             Assert.False(viewModel.Importa());
             Assert.Equal("Data incorreta", erro("DataDaTransacao"));

@@ -66,6 +66,7 @@ namespace VelleLia.ViewModels
 
                 RemoveErrors(nameof(DescricaoDaContaContabil));
                 OnPropertyChanged(() => IdContaContabil);
+                OnPropertyChanged(() => DescricaoDaContaContabil);
             }
         }
 
