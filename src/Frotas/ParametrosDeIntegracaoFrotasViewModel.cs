@@ -388,6 +388,9 @@ namespace VelleLia.Frotas
             if (parametros.RetornoFornecedoresAtivo && parametros.IntervaloEntreRetornosFornecedores <= 0)
                 msg.AppendLine("Intervalo entre retornos de faturamentos/pagamentos de fornecedores inválido!");
 
+            if (parametros.RetornoClientesAtivo && parametros.IntervaloEntreRetornosClientes <= 0)
+                msg.AppendLine("Intervalo entre retornos de faturamentos/recebimentos de clientes inválido!");
+
             if (parametros.NotificacaoAtiva)
             {
                 if (!parametros.IdContaDeEmail.HasValue || parametros.IdContaDeEmail.Value == 0)

@@ -113,6 +113,7 @@ namespace VelleLia.Tests
                 LeituraAtiva = true,
                 IntervaloEntreLeituras = 0,
                 RetornoFornecedoresAtivo = true,
+                RetornoClientesAtivo = true,
                 NotificacaoAtiva = true
             };
 
@@ -128,6 +129,7 @@ namespace VelleLia.Tests
                 "Item de estoque para compras de serviços não informado!",
                 "Intervalo entre leituras inválido!",
                 "Intervalo entre retornos de faturamentos/pagamentos de fornecedores inválido!",
+                "Intervalo entre retornos de faturamentos/recebimentos de clientes inválido!",
                 "Conta de e-mail não informada!",
                 "Nenhum e-mail a notificar foi informado!"
             }, visao.Mensagens[0].Trim().Split('\n').Select(l => l.Trim()));
