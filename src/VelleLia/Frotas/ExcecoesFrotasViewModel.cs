@@ -29,7 +29,7 @@ namespace VelleLia.Frotas
                 }
 
                 textoBusca = value;
-                OnPropertyChanged(k.TextoBusca);
+                OnPropertyChanged(Propriedades.TextoBusca);
                 Detalhes.Search(textoBusca);
             }
         }

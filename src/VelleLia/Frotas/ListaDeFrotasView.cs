@@ -35,7 +35,7 @@ namespace VelleLia.Frotas
         protected void Liga(INotifyPropertyChanged viewModel, IBindingList detalhes, Action<string> ordena)
         {
             var tbLocalizar = new TextBox { Width = 200 };
-            tbLocalizar.DataBindings.Add("Text", viewModel, k.TextoBusca, true, DataSourceUpdateMode.OnPropertyChanged);
+            tbLocalizar.DataBindings.Add("Text", viewModel, Propriedades.TextoBusca, true, DataSourceUpdateMode.OnPropertyChanged);
             AdicionaRotulo("Localizar:");
             painel.Controls.Add(tbLocalizar);
 

@@ -29,7 +29,7 @@ namespace VelleLia.Frotas
       {
         if (IdCliente == value) return;
         origem.IdCliente = value;
-        notify(k.IdCliente);
+        notify(Propriedades.IdCliente);
       }
     }
 
@@ -40,7 +40,7 @@ namespace VelleLia.Frotas
       {
         if (IdContaDebito == value) return;
         origem.IdContaDebito = value;
-        notify(k.IdContaDebito);
+        notify(Propriedades.IdContaDebito);
       }
     }
 
@@ -51,7 +51,7 @@ namespace VelleLia.Frotas
       {
         if (IdContaCreditoFornecedores == value) return;
         origem.IdContaCreditoFornecedores = value;
-        notify(k.IdContaCreditoFornecedores);
+        notify(Propriedades.IdContaCreditoFornecedores);
       }
     }
 
@@ -62,7 +62,7 @@ namespace VelleLia.Frotas
       {
         if (IdContaCreditoRebates == value) return;
         origem.IdContaCreditoRebates = value;
-        notify(k.IdContaCreditoRebates);
+        notify(Propriedades.IdContaCreditoRebates);
       }
     }
 
@@ -73,7 +73,7 @@ namespace VelleLia.Frotas
       {
         if (IdCentroDeCustos == value) return;
         origem.IdCentroDeCustos = value;
-        notify(k.IdCentroDeCustos);
+        notify(Propriedades.IdCentroDeCustos);
       }
     }
 
@@ -84,7 +84,7 @@ namespace VelleLia.Frotas
       {
         if (IdUnidadeDeNegocio == value) return;
         origem.IdUnidadeDeNegocio = value;
-        notify(k.IdUnidadeDeNegocio);
+        notify(Propriedades.IdUnidadeDeNegocio);
       }
     }
 
@@ -95,7 +95,7 @@ namespace VelleLia.Frotas
       {
         if (IdContaDebitoValorNaoReembolsavel == value) return;
         origem.IdContaDebitoValorNaoReembolsavel = value;
-        notify(k.IdContaDebitoValorNaoReembolsavel);
+        notify(Propriedades.IdContaDebitoValorNaoReembolsavel);
       }
     }
 
@@ -106,7 +106,7 @@ namespace VelleLia.Frotas
       {
         if (IdCentroDeCustoValorNaoReembolsavel == value) return;
         origem.IdCentroDeCustoValorNaoReembolsavel = value;
-        notify(k.IdCentroDeCustoValorNaoReembolsavel);
+        notify(Propriedades.IdCentroDeCustoValorNaoReembolsavel);
       }
     }
 
@@ -122,7 +122,7 @@ namespace VelleLia.Frotas
       {
         if (string.Equals(NomeDoServidor, value, StringComparison.Ordinal)) return;
         origem.NomeDoServidor = value;
-        notify(k.NomeDoServidor);
+        notify(Propriedades.NomeDoServidor);
       }
     }
 
@@ -133,7 +133,7 @@ namespace VelleLia.Frotas
       {
         if (Porta == value) return;
         origem.Porta = value;
-        notify(k.Porta);
+        notify(Propriedades.Porta);
       }
     }
 
@@ -144,7 +144,7 @@ namespace VelleLia.Frotas
       {
         if (string.Equals(NomeDoBancoDeDados, value, StringComparison.Ordinal)) return;
         origem.NomeDoBancoDeDados = value;
-        notify(k.NomeDoBancoDeDados);
+        notify(Propriedades.NomeDoBancoDeDados);
       }
     }
 
@@ -155,7 +155,7 @@ namespace VelleLia.Frotas
       {
         if (string.Equals(NomeDoUsuario, value, StringComparison.Ordinal)) return;
         origem.NomeDoUsuario = value;
-        notify(k.NomeDoUsuario);
+        notify(Propriedades.NomeDoUsuario);
       }
     }
 
@@ -166,7 +166,7 @@ namespace VelleLia.Frotas
       {
         if (string.Equals(Senha, value, StringComparison.Ordinal)) return;
         origem.Senha = value;
-        notify(k.Senha);
+        notify(Propriedades.Senha);
       }
     }
 
@@ -177,7 +177,7 @@ namespace VelleLia.Frotas
       {
         if (DiasVencimentoFaturas == value) return;
         origem.DiasVencimentoFaturas = value;
-        notify(k.DiasVencimentoFaturas);
+        notify(Propriedades.DiasVencimentoFaturas);
       }
     }
 
@@ -188,7 +188,7 @@ namespace VelleLia.Frotas
       {
         if (string.Equals(MetodoDeCalculoVencimentoFaturas, value, StringComparison.Ordinal)) return;
         origem.MetodoDeCalculoVencimentoFaturas = value;
-        notify(k.MetodoDeCalculoVencimentoFaturas);
+        notify(Propriedades.MetodoDeCalculoVencimentoFaturas);
       }
     }
 
@@ -276,7 +276,7 @@ namespace VelleLia.Frotas
       {
         if (DescontoContratualPecas == value) return;
         origem.DescontoContratualPecas = value;
-        notify(k.DescontoContratualPecas);
+        notify(Propriedades.DescontoContratualPecas);
       }
     }
 
@@ -287,7 +287,7 @@ namespace VelleLia.Frotas
       {
         if (DescontoContratualServicos == value) return;
         origem.DescontoContratualServicos = value;
-        notify(k.DescontoContratualServicos);
+        notify(Propriedades.DescontoContratualServicos);
       }
     }
 
@@ -298,7 +298,7 @@ namespace VelleLia.Frotas
       {
         if (IsNomearXmlComChaveDeAcesso == value) return;
         origem.IsNomearXmlComChaveDeAcesso = value;
-        notify(k.IsNomearXmlComChaveDeAcesso);
+        notify(Propriedades.IsNomearXmlComChaveDeAcesso);
       }
     }
 

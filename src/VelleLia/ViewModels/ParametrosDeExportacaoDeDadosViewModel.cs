@@ -27,7 +27,7 @@ namespace VelleLia.ViewModels
                 
                 parametros.NomeDoArquivo = value;
                 RemoveErrors(nameof(NomeDoArquivo));
-                _ = Atualize(k.NomeDoArquivo);
+                _ = Atualize(Propriedades.NomeDoArquivo);
             }
         }
 
@@ -41,7 +41,7 @@ namespace VelleLia.ViewModels
 
                 parametros.IdUnidadeDeNegocio = value;
                 RemoveErrors(nameof(IdUnidadeDeNegocio));
-                _ = Atualize(k.IdUnidadeDeNegocio);
+                _ = Atualize(Propriedades.IdUnidadeDeNegocio);
             }
         }
 
@@ -54,7 +54,7 @@ namespace VelleLia.ViewModels
 
                 parametros.Periodo.DataInicial = value.FormatAndParse();
                 RemoveErrors(nameof(DataInicial));
-                _ = Atualize(k.DataInicial);
+                _ = Atualize(Propriedades.DataInicial);
             }
         }
 
@@ -67,7 +67,7 @@ namespace VelleLia.ViewModels
 
                 parametros.Periodo.DataFinal = value.FormatAndParse();
                 RemoveErrors(nameof(DataFinal));
-                _ = Atualize(k.DataFinal);
+                _ = Atualize(Propriedades.DataFinal);
             }
         }
 

@@ -1,6 +1,6 @@
 namespace VelleLia
 {
-    public static class k
+    public static class Propriedades
     {
         public const string IdCliente = nameof(IdCliente);
         public const string IdContaDebito = nameof(IdContaDebito);
