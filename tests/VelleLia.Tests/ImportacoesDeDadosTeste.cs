@@ -21,7 +21,7 @@ namespace VelleLia.Tests
             return arquivo;
         }
 
-        // Responde no lugar do ParametrosDeImportacaoDeContasAPagarView.
+        // Responde no lugar do ParametrosDeImportacaoDeDadosView.
         private Func<ParametrosDeImportacaoDeDadosDTO, bool> parametros(params string[] linhas) => p =>
         {
             p.NomeDoArquivo = arquivoCom(linhas);

@@ -9,11 +9,11 @@ using DialogResult = System.Windows.Forms.DialogResult;
 
 namespace VelleLia.Views
 {
-    public partial class ParametrosDeImportacaoDeContasAPagarView : Window
+    public partial class ParametrosDeImportacaoDeDadosView : Window
     {
         readonly ParametrosDeImportacaoDeDadosViewModel viewModel;
 
-        public ParametrosDeImportacaoDeContasAPagarView(ParametrosDeImportacaoDeDadosDTO parametros)
+        public ParametrosDeImportacaoDeDadosView(ParametrosDeImportacaoDeDadosDTO parametros)
         {
             InitializeComponent();
             viewModel = new ParametrosDeImportacaoDeDadosViewModel(new GRBase.ViewServices(), parametros);

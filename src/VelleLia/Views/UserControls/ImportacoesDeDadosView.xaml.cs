@@ -35,7 +35,7 @@ namespace VelleLia.UserControls
 
         public bool EditaParametros(ParametrosDeImportacaoDeDadosDTO parametros)
         {
-            var view = new ParametrosDeImportacaoDeContasAPagarView(parametros);
+            var view = new ParametrosDeImportacaoDeDadosView(parametros);
             new WindowInteropHelper(view) { Owner = parentOwner };
 
             return view.ShowDialog().GetValueOrDefault();
