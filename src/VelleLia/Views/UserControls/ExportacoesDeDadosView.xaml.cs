@@ -36,7 +36,7 @@ namespace VelleLia.UserControls
             return view.ShowDialog().GetValueOrDefault();
         }
 
-        private TabItem firstVisisibleTabItem() => tabControl.Items.Cast<TabItem>().FirstOrDefault(item => item.IsVisible);
+        private TabItem firstVisibleTabItem() => tabControl.Items.Cast<TabItem>().FirstOrDefault(item => item.IsVisible);
 
         private void view_OnLoaded(object sender, RoutedEventArgs e)
         {
@@ -60,7 +60,7 @@ namespace VelleLia.UserControls
             if (tabControl.SelectedItem != null && (tabControl.SelectedItem as TabItem)?.IsVisible == true)
                 return;
 
-            firstVisisibleTabItem()?.SetValue(TabItem.IsSelectedProperty, true);
+            firstVisibleTabItem()?.SetValue(TabItem.IsSelectedProperty, true);
         }
 
         private void miExportarPagamentos_OnClick(object sender, RoutedEventArgs e)

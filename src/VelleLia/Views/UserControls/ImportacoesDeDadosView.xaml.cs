@@ -41,7 +41,7 @@ namespace VelleLia.UserControls
             return view.ShowDialog().GetValueOrDefault();
         }
 
-        private TabItem firstVisisibleTabItem() => tabControl.Items.Cast<TabItem>().FirstOrDefault(item => item.IsVisible);
+        private TabItem firstVisibleTabItem() => tabControl.Items.Cast<TabItem>().FirstOrDefault(item => item.IsVisible);
 
         private void view_OnLoaded(object sender, RoutedEventArgs e)
         {
@@ -68,7 +68,7 @@ namespace VelleLia.UserControls
             if (tabControl.SelectedItem != null && (tabControl.SelectedItem as TabItem)?.IsVisible == true)
                 return;
 
-            firstVisisibleTabItem()?.SetValue(TabItem.IsSelectedProperty, true);
+            firstVisibleTabItem()?.SetValue(TabItem.IsSelectedProperty, true);
         }
 
         private void miImportarClientesFornecedores_OnClick(object sender, RoutedEventArgs e)
