@@ -1462,7 +1462,7 @@ namespace VelleLia.Frotas
       this.ShowInTaskbar = false;
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "149 - Manutenção dos parâmetros de integração";
-      this.Load += new System.EventHandler(this.ParametrosDeIntegracaoJMKView_Load);
+      this.Load += new System.EventHandler(this.ParametrosDeIntegracaoFrotasView_Load);
       ((System.ComponentModel.ISupportInitialize)(this.gridOrigens)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(this.origensBindingSource)).EndInit();
       this.panelExterno.ResumeLayout(false);

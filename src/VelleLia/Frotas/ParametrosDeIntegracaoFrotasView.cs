@@ -61,7 +61,7 @@ namespace VelleLia.Frotas
       return form.ShowDialog() == DialogResult.OK;
     }
 
-    private void ParametrosDeIntegracaoJMKView_Load ( object sender, EventArgs e )
+    private void ParametrosDeIntegracaoFrotasView_Load ( object sender, EventArgs e )
     {
       AtribuiDataSources();
       AtribuiDataBindings();
