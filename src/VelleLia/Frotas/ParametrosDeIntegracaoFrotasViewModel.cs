@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Constants;
 using DataTransfer.DTO;
 using Facilities.Caches;
 using Facilities.classes;
@@ -16,8 +17,8 @@ namespace VelleLia.Frotas
     [DoNotNotify]
     public class ParametrosDeIntegracaoFrotasViewModel : VmBase
     {
-        public bool ModoConsulta => !Login.PodeAcessar(606);
-        public bool ModoEdicao => Login.PodeAcessar(606);
+        public bool ModoConsulta => !Login.PodeAcessar(Permissao.ConfiguraOrigemDeIntegracao);
+        public bool ModoEdicao => Login.PodeAcessar(Permissao.ConfiguraOrigemDeIntegracao);
 
         private readonly IParametrosDeIntegracaoFrotasView view;
         private ParametrosDeIntegracaoFrotasDTO parametros;
