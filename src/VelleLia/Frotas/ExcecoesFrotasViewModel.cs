@@ -260,9 +260,7 @@ namespace VelleLia.Frotas
                         ? string.Empty
                         : cliente.Nome;
 
-                    var detalhe = new Detalhe(e);
-
-                    Detalhes.AddItem(detalhe);
+                    Detalhes.AddItem(new Detalhe(e));
                 }
 
                 if (!string.IsNullOrEmpty(textoBusca))

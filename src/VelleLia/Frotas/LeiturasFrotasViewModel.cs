@@ -170,9 +170,7 @@ namespace VelleLia.Frotas
                     var cliente = Cache.ClienteFornecedorCache.Consulta(leitura.IdCliente);
                     leitura.NomeDoCliente = cliente?.Nome;
 
-                    var detalhe = new Detalhe(leitura);
-
-                    Detalhes.AddItem(detalhe);
+                    Detalhes.AddItem(new Detalhe(leitura));
                 }
 
                 if (!string.IsNullOrEmpty(textoBusca))

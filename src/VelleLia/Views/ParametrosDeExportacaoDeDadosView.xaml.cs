@@ -61,22 +61,20 @@ namespace VelleLia.Views
         private void dpDataInicial_OnSelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
             var dp = sender as DatePicker;
-            var tb = tbDataInicial;
             if (dp.SelectedDate == null)
                 return;
-            tb.Text = dp.SelectedDate.Value.ToString("dd/MM/yyyy");
-            tb.GetBindingExpression(TextBox.TextProperty).UpdateSource();
+            tbDataInicial.Text = dp.SelectedDate.Value.ToString("dd/MM/yyyy");
+            tbDataInicial.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             dp.Text = "";
         }
 
         private void dpDataFinal_OnSelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
             var dp = sender as DatePicker;
-            var tb = tbDataFinal;
             if (dp.SelectedDate == null)
                 return;
-            tb.Text = dp.SelectedDate.Value.ToString("dd/MM/yyyy");
-            tb.GetBindingExpression(TextBox.TextProperty).UpdateSource();
+            tbDataFinal.Text = dp.SelectedDate.Value.ToString("dd/MM/yyyy");
+            tbDataFinal.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             dp.Text = "";
         }
         

@@ -67,11 +67,10 @@ namespace VelleLia.Views
         private void dpDataDaTransacao_OnSelectedDateChanged(object sender, SelectionChangedEventArgs e)
         {
             var dp = sender as DatePicker;
-            var tb = tbDataDaTransacao;
             if (dp.SelectedDate == null)
                 return;
-            tb.Text = dp.SelectedDate.Value.ToString("dd/MM/yyyy");
-            tb.GetBindingExpression(TextBox.TextProperty).UpdateSource();
+            tbDataDaTransacao.Text = dp.SelectedDate.Value.ToString("dd/MM/yyyy");
+            tbDataDaTransacao.GetBindingExpression(TextBox.TextProperty).UpdateSource();
             dp.Text = "";
         }
 
