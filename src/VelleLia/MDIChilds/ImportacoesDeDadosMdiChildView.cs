@@ -8,7 +8,7 @@ namespace VelleLia.MDIChilds
 {
     public class ImportacoesDeDadosMdiChildView : GenericFormChild
     {
-        #region implementação padrão do designer, para evitar alterar o arquivo original.
+        #region implementação padrão do designer
         private IContainer components = null;
         private TextBox tbLocalizar;
         private Label label1;
