@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using Facilities;
 using Facilities.Caches;
@@ -102,6 +105,33 @@ namespace VelleLia.Tests
             excecoes.TextoBusca = "taxa";
             excecoes.AtualizaView();
             Assert.Equal("Taxa de manutenção", excecoes.Detalhes.Single().Objeto);
+        }
+
+        [Fact]
+        public void DepoisDeUmaFalhaDoServidorAoCarregarABuscaVoltaAAvisarAGrade()
+        {
+            var visao = new VisaoDeTeste();
+            var leituras = new LeiturasFrotasViewModel(visao);
+            var excecoes = new ExcecoesFrotasViewModel(visao);
+
+            Assert.True(buscaAvisaAGradeDepoisDeFalhar(leituras.Detalhes, leituras.AtualizaView, () => leituras.TextoBusca = "Alfa"));
+            Assert.True(buscaAvisaAGradeDepoisDeFalhar(excecoes.Detalhes, excecoes.AtualizaView, () => excecoes.TextoBusca = "Orçamento"));
+            Assert.Equal(2, visao.Mensagens.Count);
+        }
+
+        // O servidor cai logo que a lista é limpa para a recarga, e volta antes da busca.
+        private static bool buscaAvisaAGradeDepoisDeFalhar(IBindingList lista, Action recarrega, Action busca)
+        {
+            ListChangedEventHandler derrubaOServidor = (sender, e) => File.Delete(Caminho("dados-teste.xml"));
+            lista.ListChanged += derrubaOServidor;
+            recarrega();
+            lista.ListChanged -= derrubaOServidor;
+            RestauraDados();
+
+            var avisos = 0;
+            lista.ListChanged += (sender, e) => avisos++;
+            busca();
+            return avisos > 0;
         }
 
         [Fact]

@@ -267,9 +267,6 @@ namespace VelleLia.Frotas
                 {
                     Detalhes.Search(textoBusca);
                 }
-
-                Detalhes.RaiseListChangedEvents = true;
-                Detalhes.ResetBindings();
             }
             catch (Exception ex)
             {
@@ -277,6 +274,8 @@ namespace VelleLia.Frotas
             }
             finally
             {
+                Detalhes.RaiseListChangedEvents = true;
+                Detalhes.ResetBindings();
                 view.showDefaultCursor();
             }
         }

@@ -175,9 +175,6 @@ namespace VelleLia.Frotas
 
                 if (!string.IsNullOrEmpty(textoBusca))
                     Detalhes.Search(textoBusca);
-
-                Detalhes.RaiseListChangedEvents = true;
-                Detalhes.ResetBindings();
             }
             catch (Exception ex)
             {
@@ -185,6 +182,8 @@ namespace VelleLia.Frotas
             }
             finally
             {
+                Detalhes.RaiseListChangedEvents = true;
+                Detalhes.ResetBindings();
                 view.showDefaultCursor();
             }
         }
