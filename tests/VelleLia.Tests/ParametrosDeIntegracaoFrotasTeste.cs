@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DataTransfer.DTO;
@@ -185,6 +186,34 @@ namespace VelleLia.Tests
                 Assert.Equal(2, origem.IdCliente);
                 Assert.Equal("Locadora Beta S.A.", clientes.TextBox.Text);
                 Assert.Equal("3.1.01 - Manutenção da frota (301)", form.Controls.Find("tbContaDebito", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void DialogosDoIncluirOuAlterarOrigemEDasSelecoesSaoLiberadosAoFechar()
+        {
+            var fechados = new List<Form>();
+
+            using (var relogio = new Timer { Interval = 100 })
+            using (var parametros = new ParametrosDeIntegracaoFrotasView())
+            using (var origem = new OrigemDeIntegracaoView(new ParametrosDeIntegracaoFrotasDTO.Origem()))
+            {
+                relogio.Tick += (sender, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !fechados.Contains(f)).ToList())
+                    {
+                        fechados.Add(form);
+                        form.Close();
+                    }
+                };
+                relogio.Start();
+                parametros.EditaOrigem(origemDoExemplo());
+                origem.SelecionaCentroDeCustos();
+                origem.SelecionaUnidadeDeNegocio(new List<UnidadeDeNegocioDTO>());
+                relogio.Stop();
+
+                Assert.Equal(3, fechados.Count);
+                Assert.All(fechados, form => Assert.True(form.IsDisposed, form.GetType().Name));
             }
         }
 

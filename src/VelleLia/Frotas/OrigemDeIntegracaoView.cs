@@ -223,7 +223,7 @@ namespace VelleLia.Frotas
 
         public CentroDeCustoDTO SelecionaCentroDeCustos()
         {
-            var f = new SelecaoDeCentroDeCustoView();
+            using var f = new SelecaoDeCentroDeCustoView();
             f.ShowDialog();
             if (f.DialogResult != DialogResult.OK)
             {
@@ -235,7 +235,7 @@ namespace VelleLia.Frotas
 
         public UnidadeDeNegocioDTO SelecionaUnidadeDeNegocio(List<UnidadeDeNegocioDTO> unidades)
         {
-            var f = new FSelecionaUnidadeDeNegocio(unidades);
+            using var f = new FSelecionaUnidadeDeNegocio(unidades);
             f.ShowDialog();
             if (f.DialogResult != DialogResult.OK)
             {

@@ -57,7 +57,7 @@ namespace VelleLia.Frotas
 
     public bool EditaOrigem(DataTransfer.DTO.ParametrosDeIntegracaoFrotasDTO.Origem origem)
     {
-      var form = new OrigemDeIntegracaoView( origem );
+      using var form = new OrigemDeIntegracaoView( origem );
       return form.ShowDialog() == DialogResult.OK;
     }
 
