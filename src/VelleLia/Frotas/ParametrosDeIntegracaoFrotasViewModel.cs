@@ -366,6 +366,7 @@ namespace VelleLia.Frotas
             catch (Exception ex)
             {
                 view.showMessage(ex);
+                throw;
             }
             finally
             {
