@@ -59,7 +59,7 @@ namespace VelleLia.UserControls
 
         private void gridSplitter_MouseEnter(object sender, MouseEventArgs e) => Mouse.OverrideCursor = Cursors.SizeWE;
 
-        private void gridSplitter_MouseLeave(object sender, MouseEventArgs e) => Mouse.OverrideCursor = Cursors.Arrow;
+        private void gridSplitter_MouseLeave(object sender, MouseEventArgs e) => Mouse.OverrideCursor = null;
 
         private void treeView_OnSelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
